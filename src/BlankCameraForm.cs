@@ -597,6 +597,10 @@ namespace BlankCamera
                     myFrame.FlagsX = dll.LucamFrameFormatFlag.FFF_BINNING;
                     myFrame.FlagsY = dll.LucamFrameFormatFlag.FFF_BINNING;
                 }
+                else
+                {
+                    myFrame.FlagsX = myFrame.FlagsY = 0;
+                }
                 framerate = api.GetFrameRate(hcam);
                 dll.LucamSetFormat(hcam, ref myFrame, framerate);
             }
