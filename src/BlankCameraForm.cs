@@ -265,20 +265,30 @@ namespace BlankCamera
                 return;
             }
             //snapshot properties
-            mySS.Exposure = Convert.ToSingle(Exposure_TB.Text);
-            mySS.ExposureDelay = 0f;
-            mySS.Format.BinningX = myFrame.BinningX;
-            mySS.Format.BinningY = myFrame.BinningY;
-            mySS.Format.FlagsX = myFrame.FlagsX;
-            mySS.Format.FlagsY = myFrame.FlagsY;
-            mySS.Format.Height = myFrame.Height;
-            mySS.Format.PixelFormat = myFrame.PixelFormat;
-            mySS.Format.SubSampleX = myFrame.SubSampleX;
-            mySS.Format.SubSampleY = myFrame.SubSampleY;
-            mySS.Format.Width = myFrame.Width;
-            mySS.Format.X = myFrame.X;
-            mySS.Format.Y = myFrame.Y;     
-            mySS.Gain = Convert.ToSingle(Gain_TB.Text);
+            try
+            {
+                mySS.Exposure = Convert.ToSingle(Exposure_TB.Text);
+                mySS.ExposureDelay = 0f;
+                mySS.Format.BinningX = myFrame.BinningX;
+                mySS.Format.BinningY = myFrame.BinningY;
+                mySS.Format.FlagsX = myFrame.FlagsX;
+                mySS.Format.FlagsY = myFrame.FlagsY;
+                mySS.Format.Height = myFrame.Height;
+                mySS.Format.PixelFormat = myFrame.PixelFormat;
+                mySS.Format.SubSampleX = myFrame.SubSampleX;
+                mySS.Format.SubSampleY = myFrame.SubSampleY;
+                mySS.Format.Width = myFrame.Width;
+                mySS.Format.X = myFrame.X;
+                mySS.Format.Y = myFrame.Y;     
+                mySS.Gain = Convert.ToSingle(Gain_TB.Text);
+            }
+            catch
+            {
+                MessageBox.Show("Error: Cannot read exposure or gain", "Blank Camera", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                lastActionTs.Text = "try to read exposure or gain";
+                this.UseWaitCursor = false;
+                return;
+            }
             mySS.ShutterType = dll.LucamShutterType.SHUTTER_NORMAL;
             mySS.StrobeDelay = 0f;
             mySS.StrobeFlags = 0;

@@ -221,6 +221,10 @@ namespace BlankCamera.Tests
             Assert.InRange(bright / dim, 1.8, 2.2);
             Assert.Equal(10f, api.GetProperty(Ui.Camera(form), dll.LucamProperty.EXPOSURE_MS));
             Assert.Equal("Take snapshot", Ui.Status(form));
+
+            Ui.Type(form, "Gain_TB", "high");
+            Assert.Equal(new[] { "Error: Cannot read exposure or gain" }, Ui.Click(form, "snapBtn"));
+            Assert.False(form.UseWaitCursor);
         }
 
         [Fact]
