@@ -612,7 +612,10 @@ namespace BlankCamera
                     myFrame.FlagsX = myFrame.FlagsY = 0;
                 }
                 framerate = api.GetFrameRate(hcam);
-                dll.LucamSetFormat(hcam, ref myFrame, framerate);
+                if (!dll.LucamSetFormat(hcam, ref myFrame, framerate))
+                {
+                    MessageBox.Show("Error: Cannot set camera frame format.", "Blank Camera", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                }
             }
             catch
             {
