@@ -135,7 +135,7 @@ namespace BlankCamera
             {
                 if (gigeRB.Checked)
                 {
-                    Lumenera.USB.dll.LgcamGetIPConfiguration(i + 1, mac, ref cameraIPConfig, mac2, ref myCameraIpConfig);
+                    dll.LgcamGetIPConfiguration(i + 1, mac, ref cameraIPConfig, mac2, ref myCameraIpConfig);
                     sn = string.Format("{0:X2}.{1:X2}.{2:X2}.{3:X2}.{4:X2}.{5:X2}", mac[0], mac[1], mac[2], mac[3], mac[4], mac[5]);
                 }
                 else
@@ -514,7 +514,7 @@ namespace BlankCamera
                 myFrame = api.GetFormat(hcam);
 
                 Width_TB.Text = myFrame.Width.ToString();
-                Heigth_TB.Text = myFrame.Height.ToString(); ;
+                Heigth_TB.Text = myFrame.Height.ToString();
                 XOffset_TB.Text = myFrame.X.ToString();
                 YOffset_TB.Text = myFrame.Y.ToString();
                 SubX_TB.Text = myFrame.SubSampleX.ToString();
