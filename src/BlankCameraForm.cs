@@ -119,8 +119,7 @@ namespace BlankCamera
                 MessageBox.Show(myStr, "Camera Connection", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
-            dll.LucamVersion[] iVer = new dll.LucamVersion[numCameras];
-            iVer = api.EnumCameras();
+            dll.LucamVersion[] iVer = api.EnumCameras();
             CameraSelectionCB.Items.Clear();
 
             Form.ActiveForm.Cursor = Cursors.WaitCursor;
@@ -452,11 +451,9 @@ namespace BlankCamera
                 return;
             }
 
-            float temp;
             try
             {
-                temp = api.GetProperty(hcam, dll.LucamProperty.EXPOSURE_MS);
-                Exposure_TB.Text = temp.ToString();
+                Exposure_TB.Text = api.GetProperty(hcam, dll.LucamProperty.EXPOSURE_MS).ToString();
                 lastActionTs.Text = "Auto Exposure";
             }
             catch
@@ -545,9 +542,7 @@ namespace BlankCamera
             //read exposure
             try
             {
-                float temp = 0f;
-                temp = api.GetProperty(hcam, dll.LucamProperty.EXPOSURE_MS);
-                Exposure_TB.Text = temp.ToString();
+                Exposure_TB.Text = api.GetProperty(hcam, dll.LucamProperty.EXPOSURE_MS).ToString();
             }
             catch
             {
@@ -557,9 +552,7 @@ namespace BlankCamera
             //read gain
             try
             {
-                float temp = 0f;
-                temp = api.GetProperty(hcam, dll.LucamProperty.GAIN);
-                Gain_TB.Text = temp.ToString();
+                Gain_TB.Text = api.GetProperty(hcam, dll.LucamProperty.GAIN).ToString();
             }
             catch
             {
